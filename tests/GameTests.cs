@@ -69,6 +69,7 @@ public class GameTests
         Assert.NotNull(ad.rewardedVideoEventHandler);
         Assert.Contains("ads: banner shown", Said());
         Assert.Equal(72, Game.s.Distinct().Count());
+        Assert.DoesNotContain(0, Game.s);
         Assert.All(Canvases, canvas => Assert.False(Shown(canvas)));
         Assert.Equal(2, Pref("Mode"));
         Assert.Equal(new[] { "grey", "white", "grey" }, Colours());
@@ -130,6 +131,8 @@ public class GameTests
         ad.interstitialEventHandler(admob.AdmobEvent.onAdLoaded, "");
         Assert.Contains("ads: interstitial shown", Said());
         Assert.False(Shown("CanvasAds"));
+        ad.interstitialEventHandler(admob.AdmobEvent.onAdLoaded, "");
+        Assert.DoesNotContain("ads: interstitial shown", Said());
 
         Press("ButtonSetting");
         Thread.Sleep(600);
@@ -174,7 +177,8 @@ public class GameTests
         string[] chords = Chords(305);
         for (int i = 0; i <= chords.Length; i++)
         {
-            Press("OnB" + (i * 7 % 24 + 1));
+            // A different key each tap; OnB1 taps the last chord.
+            Press("OnB" + ((i + 25 - chords.Length) % 24 + 1));
             var notes = chords[i % chords.Length].Select(note => "s" + (NoteKeys.IndexOf(note) + 1) + ".wav");
             Assert.Equal(notes, Played());
         }
