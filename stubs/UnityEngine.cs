@@ -168,8 +168,10 @@ namespace UnityEngine
 
     public static class Time
     {
+        static readonly DateTime started = Process.GetCurrentProcess().StartTime;
+
         /// <summary>Real seconds since the game started.</summary>
-        public static float time => (float)(DateTime.Now - Process.GetCurrentProcess().StartTime).TotalSeconds;
+        public static float time => (float)(DateTime.Now - started).TotalSeconds;
     }
 
     public enum KeyCode
