@@ -205,14 +205,14 @@ public class MainScript : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             Au[0].Play();
-            if (canvasExit.GetComponent<Canvas>().enabled == false)
+            if (canvasExit.enabled == false)
             {
-                canvasExit.GetComponent<Canvas>().enabled = true;
+                canvasExit.enabled = true;
 
             }
             else
             {
-                canvasExit.GetComponent<Canvas>().enabled = false;
+                canvasExit.enabled = false;
             }
         }
         // Cancels the wait once more than TGChoToiDa seconds have passed. If the overlay opened at
@@ -226,7 +226,7 @@ public class MainScript : MonoBehaviour {
     public void OnBack()
     {
         Au[0].Play();
-        canvasExit.GetComponent<Canvas>().enabled = true;
+        canvasExit.enabled = true;
 
 
     }
@@ -237,7 +237,7 @@ public class MainScript : MonoBehaviour {
     }
     public void onNO()
     {
-        canvasExit.GetComponent<Canvas>().enabled = false;
+        canvasExit.enabled = false;
     }
     /// <summary>
     /// Selects range 1 (samples 0..23), highlights butt1 and relabels the range ends as C2 and C3.
@@ -1281,7 +1281,7 @@ public class MainScript : MonoBehaviour {
         TgCbShowAd = Time.time;
         if (PlayerPrefs.GetInt("DaNoAds") == 0)
         {
-            canvasAds.GetComponent<Canvas>().enabled = true;
+            canvasAds.enabled = true;
             KtCbShowAd = true;
             ShowRewardVideo();
             ad.showBannerRelative(admob.AdSize.Banner, admob.AdPosition.TOP_CENTER, 0);
