@@ -1471,7 +1471,7 @@ public class MainScript : MonoBehaviour {
             // int.Parse throws when the line is not a number. It also throws when the file ends
             // before the id is found, since ReadLine then returns null.
             Songso = int.Parse(tr.ReadLine());
-            string temp = tr.ReadLine();
+            tr.ReadLine();
                     Line = tr.ReadLine();
         }
         while (BaiChon_Id != Songso);
