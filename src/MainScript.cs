@@ -314,8 +314,7 @@ public class MainScript : MonoBehaviour {
             // tap, then steps to the next chord.
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             // After the last chord, node wraps to 0 and the song repeats.
             if (node < BaiChon.Length - 1)
@@ -349,8 +348,7 @@ public class MainScript : MonoBehaviour {
             {
                 for (int i = 0; i < BaiChon[node].Length; i++)
                 {
-                    char C = BaiChon[node][i];
-                    PlayPiano(C);
+                    PlayPiano(BaiChon[node][i]);
                 }
                 if (node < BaiChon.Length - 1)
                 {
@@ -382,8 +380,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -414,8 +411,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -446,8 +442,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -478,8 +473,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -510,8 +504,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -543,8 +536,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -575,8 +567,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -607,8 +598,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -639,8 +629,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -671,8 +660,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -703,8 +691,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -735,8 +722,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -766,8 +752,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -798,8 +783,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -830,8 +814,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -862,8 +845,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -894,8 +876,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -926,8 +907,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -957,8 +937,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -989,8 +968,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -1021,8 +999,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
@@ -1053,8 +1030,7 @@ public class MainScript : MonoBehaviour {
         {
             for (int i = 0; i < BaiChon[node].Length; i++)
             {
-                char C = BaiChon[node][i];
-                PlayPiano(C);
+                PlayPiano(BaiChon[node][i]);
             }
             if (node < BaiChon.Length - 1)
             {
